@@ -28,6 +28,18 @@ namespace UIPlus
             // button.
             etbKeyword.AcceptButton = button1;
 
+            // Mono's grid raises DataBindingComplete only when it binds anew, not when the bound
+            // list resets (a filter, BindData again, a sort), so there the reset raises it.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                bsList.ListChanged += (sender, e) =>
+                {
+                    if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                    {
+                        dgvTasking_DataBindingComplete(dgvTasking, null);
+                    }
+                };
+            }
         }
         #endregion
 
@@ -87,7 +99,9 @@ namespace UIPlus
         public void BindData()
         {
             // The grid is bound to a wrapper around the same model objects. Ticking a row's check
-            // box writes IsSelected back onto the item in KeywordList.
+            // box writes IsSelected back onto the item in KeywordList. The position goes back to
+            // the first row first: Mono's grid fails on a current row past the end of a new list.
+            this.bsList.Position = 0;
             this.bsList.DataSource = new SortableBindingList<get_keywords.Model>(this._KeywordList);
             this.cbSearchEngeer.DataSource = this._SearchEnginers.ToArray();
             // SelectedValue is set only after DataSource, because it is matched against
@@ -179,6 +193,11 @@ namespace UIPlus
                         Common.UIPlus.LinkUrl(url);
                     }
 
+                    break;
+                case "IsSelected":
+                    // Mono's grid never raises CurrentCellDirtyStateChanged, so the tick is
+                    // committed here as well, and CellValueChanged follows at once.
+                    view.CommitEdit(DataGridViewDataErrorContexts.Commit);
                     break;
             }
 
@@ -304,6 +323,7 @@ namespace UIPlus
             // example, " Shoe" matches "running shoes". With no text, the full list is bound
             // again. Either way the grid rebinds, so DataBindingComplete re-raises OnSelected.
             List<get_keywords.Model> keywordList = new List<get_keywords.Model>(this._KeywordList);
+            this.bsList.Position = 0;
 
             if (etbKeyword.HaveText() == true)
             {
