@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DataType;
-using UIPlus;
 using Xunit;
 
 // The controls share one display connection, so the tests run one at a time.
