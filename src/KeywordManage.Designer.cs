@@ -17,6 +17,10 @@ namespace UIPlus
             {
                 components.Dispose();
             }
+            if (disposing && (_StrikeoutFont != null))
+            {
+                _StrikeoutFont.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -205,6 +205,11 @@ namespace UIPlus
 
 
         /// <summary>
+        /// 已删除关键词的删除线字体,重绘时复用,控件释放时释放
+        /// </summary>
+        private Font _StrikeoutFont;
+
+        /// <summary>
         /// 控制DataGridView具体单元格显示格式
         /// </summary>
         /// <param name="sender"></param>
@@ -253,11 +258,19 @@ namespace UIPlus
 
             if (view.Columns[e.ColumnIndex].Name == "Keyword")
             {
-                // A deleted keyword stays listed but is drawn with strikeout.
+                // A deleted keyword stays listed but is drawn with strikeout. The strikeout font is
+                // made from the cell font once, and again only when the cell font changes.
                 if (keyword.IsDel == true)
                 {
-                    Font fontNow = new Font(e.CellStyle.Font, FontStyle.Strikeout);
-                    e.CellStyle.Font = fontNow;
+                    if ((_StrikeoutFont == null) || (_StrikeoutFont.Name != e.CellStyle.Font.Name) || (_StrikeoutFont.Size != e.CellStyle.Font.Size))
+                    {
+                        if (_StrikeoutFont != null)
+                        {
+                            _StrikeoutFont.Dispose();
+                        }
+                        _StrikeoutFont = new Font(e.CellStyle.Font, FontStyle.Strikeout);
+                    }
+                    e.CellStyle.Font = _StrikeoutFont;
                 }
             }
         }
