@@ -93,7 +93,7 @@ namespace UIPlus.Tests
     public class KeywordManageTests
     {
         [Fact]
-        public void J1_BindFillsGridAndCombos()
+        public void BindFillsGridAndCombos()
         {
             using (HostForm form = HostForm.Open())
             {
@@ -110,7 +110,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J2_CellsAreFormattedByTheirColumn()
+        public void CellsAreFormattedByTheirColumn()
         {
             using (HostForm form = HostForm.Open())
             {
@@ -135,7 +135,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J3_FilterKeepsMatchingKeywords()
+        public void FilterKeepsMatchingKeywords()
         {
             using (HostForm form = HostForm.Open())
             {
@@ -163,7 +163,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J4_TickSelectsAndRaisesOnSelected()
+        public void TickSelectsAndRaisesOnSelected()
         {
             using (HostForm form = HostForm.Open())
             {
@@ -186,7 +186,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J5_KeywordLinkOpensSearchPageInBrowser()
+        public void KeywordLinkOpensSearchPageInBrowser()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "browser")))
@@ -211,7 +211,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J6_ComboChoiceAsksHostToReload()
+        public void ComboChoiceAsksHostToReload()
         {
             using (HostForm form = HostForm.Open())
             {
@@ -227,7 +227,7 @@ namespace UIPlus.Tests
         }
 
         [Fact]
-        public void J7_HeaderClickSortsAndReverses()
+        public void HeaderClickSortsAndReverses()
         {
             using (HostForm form = HostForm.Open())
             {
