@@ -296,11 +296,11 @@ namespace UIPlus
             // The host form must expose a public method named RefreshData that takes the selected
             // URL value and the selected engine value, in that order. It is found by name at run
             // time, so renaming it fails only when the user changes a combo.
-            Form ff = this.ParentForm as Form;
-            Type tt = ff.GetType();
-            MethodInfo mi = tt.GetMethod("RefreshData");
+            Form form = this.ParentForm;
+            Type type = form.GetType();
+            MethodInfo method = type.GetMethod("RefreshData");
 
-            mi.Invoke(ff, new Object[] { cbUrls.SelectedValue, cbSearchEngeer.SelectedValue });
+            method.Invoke(form, new Object[] { cbUrls.SelectedValue, cbSearchEngeer.SelectedValue });
         }
 
 
@@ -402,9 +402,9 @@ namespace UIPlus
         /// <param name="row"></param>
         private void setSelectedRowColor(DataGridViewRow row)
         {
-            get_keywords.Model po = row.DataBoundItem as get_keywords.Model;
+            get_keywords.Model keyword = row.DataBoundItem as get_keywords.Model;
             // The row colour follows the model's IsSelected flag, not the grid's own selection.
-            if (po.IsSelected == true)
+            if (keyword.IsSelected == true)
             {
                 row.DefaultCellStyle.BackColor = SystemColors.Highlight;
                 row.DefaultCellStyle.ForeColor = SystemColors.HighlightText;
