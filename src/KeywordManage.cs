@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using System.Threading;
 
 using DataType;
 using Common;
@@ -132,38 +131,7 @@ namespace UIPlus
         /// 检测到SEO优化的关键词行数据变化时,引发的事件
         /// </summary>
         public delegate void OnSelectedDelegate(object sender, KeywordsListEventArgs e);
-        private OnSelectedDelegate onSelectedHandler;
-        public event OnSelectedDelegate OnSelected
-        {
-            // A compare-and-swap loop: it retries until no other thread has changed the handler
-            // chain between reading it and writing the combined chain.
-            add
-            {
-                OnSelectedDelegate previous;
-                OnSelectedDelegate current = this.onSelectedHandler;
-                do
-                {
-                    previous = current;
-                    OnSelectedDelegate combined = (OnSelectedDelegate)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange<OnSelectedDelegate>(ref this.onSelectedHandler, combined, previous);
-                }
-                while (current != previous);
-            }
-            // Uses the same retry loop as add, so a concurrent add and remove cannot lose each
-            // other's change.
-            remove
-            {
-                OnSelectedDelegate previous;
-                OnSelectedDelegate current = this.onSelectedHandler;
-                do
-                {
-                    previous = current;
-                    OnSelectedDelegate removed = (OnSelectedDelegate)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange<OnSelectedDelegate>(ref this.onSelectedHandler, removed, previous);
-                }
-                while (current != previous);
-            }
-        }
+        public event OnSelectedDelegate OnSelected;
         #endregion
 
         #region 用户操作事件
@@ -452,7 +420,7 @@ namespace UIPlus
                 eventArgs.SelectedKeywords = selectedKeywords;
                 // The handler is read into a local once, so a concurrent removal cannot make it
                 // null between the check and the call.
-                OnSelectedDelegate handler = this.onSelectedHandler;
+                OnSelectedDelegate handler = this.OnSelected;
                 if (handler != null)
                 {
                     handler(this, eventArgs);
