@@ -303,12 +303,11 @@ namespace UIPlus
             // A filter with text keeps keywords that contain the trimmed text, ignoring case. For
             // example, " Shoe" matches "running shoes". With no text, the full list is bound
             // again. Either way the grid rebinds, so DataBindingComplete re-raises OnSelected.
-            List<get_keywords.Model> keywordList = new List<get_keywords.Model>(this._KeywordList);
             this.bsList.Position = 0;
 
             if (etbKeyword.HaveText() == true)
             {
-                this.bsList.DataSource = new SortableBindingList<get_keywords.Model>(keywordList.FindAll(keyword => keyword.Keyword.ToLower().Contains(etbKeyword.Text.Trim().ToLower())));
+                this.bsList.DataSource = new SortableBindingList<get_keywords.Model>(this._KeywordList.FindAll(keyword => keyword.Keyword.ToLower().Contains(etbKeyword.Text.Trim().ToLower())));
             }
             else
             {
@@ -330,8 +329,7 @@ namespace UIPlus
             // user leaves the cell.
             if (view.Columns[e.ColumnIndex].Name == "IsSelected")
             {
-                DataGridViewRow row = view.Rows[e.RowIndex];
-                setSelectedRowColor(row);
+                setSelectedRowColor(view.Rows[e.RowIndex]);
 
 
 
@@ -416,8 +414,7 @@ namespace UIPlus
                 // through the event args.
                 List<get_keywords.Model> keywordsList = new List<get_keywords.Model>(sbl);
 
-                List<get_keywords.Model> selectedKeywords = keywordsList.FindAll(keyword => keyword.IsSelected);
-                eventArgs.SelectedKeywords = selectedKeywords;
+                eventArgs.SelectedKeywords = keywordsList.FindAll(keyword => keyword.IsSelected);
                 // The handler is read into a local once, so a concurrent removal cannot make it
                 // null between the check and the call.
                 OnSelectedDelegate handler = this.OnSelected;
