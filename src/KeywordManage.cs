@@ -230,7 +230,7 @@ namespace UIPlus
                 // made from the cell font once, and again only when the cell font changes.
                 if (keyword.IsDel == true)
                 {
-                    if ((_StrikeoutFont == null) || (_StrikeoutFont.Name != e.CellStyle.Font.Name) || (_StrikeoutFont.Size != e.CellStyle.Font.Size))
+                    if ((_StrikeoutFont == null) || (_StrikeoutFont.Name != e.CellStyle.Font.Name) || (_StrikeoutFont.Size != e.CellStyle.Font.Size) || (_StrikeoutFont.Unit != e.CellStyle.Font.Unit))
                     {
                         if (_StrikeoutFont != null)
                         {
